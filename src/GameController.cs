@@ -330,7 +330,7 @@ public class GameController : MonoBehaviour {
 		answerBtns[anum].transform.localScale = tweenTargetScale;
 		tweenTimeElapsed = 0;
 		tweenDuration = 0.4f;
-		bonusText.text = getCurrentBonus();
+		bonusText.text = getCurrentBonus(current_question);
 		bonusText.Commit();
 		yield return new WaitForSeconds(0.5f);
 		tweenStartingScale = new Vector3(0.5f, 0.5f, 0.5f);
@@ -642,9 +642,9 @@ public class GameController : MonoBehaviour {
 		GameInit ();
 	}
 
-	private string getCurrentBonus(){
+	public static string getCurrentBonus(int question){
 		string toret = string.Empty;
-		switch (current_question) {
+		switch (question) {
 		case 0: {
 			toret = "$100";
 			break;
