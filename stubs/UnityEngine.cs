@@ -302,13 +302,18 @@ namespace UnityEngine
 				Console.WriteLine ("SendMessage " + methodName + " has no receiver!");
 		}
 
-		// Calls the component's method of that name, private ones too, if it has one.
+		// Calls the component's method of that name, private ones too, if it has one. As in the engine, an
+		// exception that the method throws is logged and the game goes on.
 		internal bool Call (Component c, string methodName, object value = null)
 		{
 			MethodInfo m = c.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (m == null)
 				return false;
-			m.Invoke (c, m.GetParameters ().Length == 0 ? null : new object[] { value });
+			try {
+				m.Invoke (c, m.GetParameters ().Length == 0 ? null : new object[] { value });
+			} catch (TargetInvocationException e) {
+				Console.WriteLine (e.InnerException.GetType ().Name + ": " + e.InnerException.Message + " (in " + methodName + ")");
+			}
 			return true;
 		}
 	}
