@@ -62,7 +62,8 @@ public abstract class SceneTest : IDisposable
 
 	protected static int Right ()
 	{
-		return Array.FindIndex (Host.game.answersTexts, t => t.shownText == Entry () [1]);
+		string right = Entry () [1];
+		return Array.FindIndex (Host.game.answersTexts, t => t.shownText == right);
 	}
 
 	protected static string Answer (int index)
