@@ -770,7 +770,7 @@ public class GameController : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 					if (Input.GetKeyUp (KeyCode.Escape))
-							if (!paused)
+							if (!paused && !siding && !menu_help_people.activeInHierarchy && !menu_help_phone.activeInHierarchy)
 									Pause ();
 	}
 }
