@@ -449,7 +449,7 @@ public class GameController : MonoBehaviour {
 		Question question = new Question (current_question,language);
 		question_title = question.GetTitle ();
 		answers = question.getAnswers ();
-		right_answer = question.GetRightQuestion ();
+		right_answer = question.GetRightAnswer ();
 		this.question.text = question_title;
 		this.question.Commit ();
 		if (((string)answers [0]).Length > 16)

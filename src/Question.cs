@@ -193,7 +193,7 @@ public class Question
 	/// <summary>
 	/// Meaningful only after getAnswers has run; before that it is 0.
 	/// </summary>
-	public int GetRightQuestion ()
+	public int GetRightAnswer ()
 	{
 		return right;
 	}
