@@ -170,7 +170,7 @@ public class Question
 		char[] delimit = new char[1];
 		delimit[0] = char.Parse ("@");
 		string[] ch = complex.Split (delimit);
-		int l = getShuftleRand ();
+		int l = getShuffleRand ();
 		while (answers.Count < 4) {
 			if (l > 4) {
 				l = 1;
@@ -205,7 +205,7 @@ public class Question
 		return complex.Substring (0, b);
 	}
 	
-	public int getShuftleRand ()
+	public int getShuffleRand ()
 	{
 		// Integer Range excludes the upper bound, giving 1..4.
 		int rand = Random.Range (1, 5);
