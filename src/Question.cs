@@ -208,8 +208,7 @@ public class Question
 	public int getShuffleRand ()
 	{
 		// Integer Range excludes the upper bound, giving 1..4.
-		int rand = Random.Range (1, 5);
-		return rand;
+		return Random.Range (1, 5);
 	}
 	
 	public void setRand (int ran)
