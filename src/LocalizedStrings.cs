@@ -280,12 +280,12 @@ public class LocalizedStrings {
 		else return EnglishFriendsName[person];
 	}
 	
-	public string GetFriendThink(int witch, bool lang){
+	public string GetFriendThink(int which, bool lang){
 		// Same rule as GetFriendName: 0 to 5 are valid, and a negative value throws.
-		if(witch>=EnglishFriendsThink.Length) return "no think for number";
+		if(which>=EnglishFriendsThink.Length) return "no think for number";
 		
-		if(lang) return RussianFriendsThink[witch];
-		else return EnglishFriendsThink[witch];
+		if(lang) return RussianFriendsThink[which];
+		else return EnglishFriendsThink[which];
 	}
 
 }
