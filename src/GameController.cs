@@ -347,7 +347,7 @@ public class GameController : MonoBehaviour {
 		bonusText.text = string.Empty;
 		bonusText.Commit();
 		bonusText.scale = tweenStartingScale;
-		bonusText.gameObject.transform.localPosition = new Vector3(2,32,0.1f);
+		bonusText.gameObject.transform.localPosition = tweenStartingPos;
 
 		if (current_question < 14)
 			NextQuestion();
